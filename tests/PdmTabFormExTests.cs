@@ -59,7 +59,8 @@ namespace Briteza.Pdm.FormsEx.Tests
             Assert.Empty(control.GetAllTabs());
             Assert.Equal(1, MessagesDuring(() => control.GenerateTab(Node("P-1"), null, out tab, out panel)));
             Assert.Equal("tab_P-1", control.GetAllTabs().Single().Key);
-            Assert.Null(tab ?? (object)panel);
+            Assert.Null(tab);
+            Assert.Null(panel);
         }
 
         [Fact]
