@@ -1,4 +1,4 @@
-// The library's start: a window that hosts PdmTabFormEx and opens a tab for each of a few objects.
+// Example: a window that hosts PdmTabFormEx and opens a tab for each of a few objects.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
